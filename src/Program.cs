@@ -10,6 +10,7 @@ namespace ConsoleApp1
         {
             string tsbapptitle = "NoobScripts V1";
             string nosurl = "https://pastebin.com/raw/PASTE_ID";
+            if (args.Length > 0) nosurl = args[0];
             string ascii = @"
  _   _             _       _____           _       _         _   _  __  
 | \ | |           | |     /  ___|         (_)     | |       | | | |/  | 
@@ -37,7 +38,7 @@ namespace ConsoleApp1
             WebClient webClient = new WebClient();
             string grabberForDownloadUrl = webClient.DownloadString(nosurl);
 
-            string savePath = "Download\\" + tsbapptitle + ".zip";
+            string savePath = Path.Combine("Download", tsbapptitle + ".zip");
             WebClient webClient2 = new WebClient();
             string folderPath = @"Download";
 
